@@ -118,15 +118,15 @@ public class Level2 : MonoBehaviour {
     }
 
     /// <summary>
-    /// Hides the result and rating canvases before cancel, which then decides between the rating
-    /// prompt and the start scene.
+    /// Hides the result and rating canvases and shows the recommendations page, whose Cancel button
+    /// then calls cancel to decide between the rating prompt and the start scene.
     /// </summary>
     public void ShowEmpfehlung() {
         auswertung1.enabled = false;
         auswertung2.enabled = false;
         kommiCanvas.enabled = false;
         sternCanvas.enabled = false;
-        this.cancel();
+        empfehlungCanvas.enabled = true;
     }
 
     private void showAuswertung1() {

@@ -37,9 +37,11 @@ public class SkriptEmpfehlung : MonoBehaviour {
     public static void ShowBanner(){ 
     }
     public static void DestroyBanner(){
-    
+        banner1.Destroy();
+        banner1 = null;
     }
     public static void LoadBanner(){
-        
+        banner1 = new BannerView("ca-app-pub-0000000000000000/0000000003", AdSize.Banner, AdPosition.Bottom);
+        banner1.LoadAd(new AdRequest.Builder().Build());
     }
 }
