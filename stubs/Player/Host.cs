@@ -100,24 +100,14 @@ namespace Player
             Input.mousePosition = new Vector3(UnityEngine.Screen.width / 2f, PressY + dy, 0);
             Input.mouseUp = true;
             Runtime.Frame(Frame);
-            Button button = null;
-            for (GameObject p = g; click && !g.destroyed && p != null && button == null; p = p.parent) button = p.GetComponent<Button>();
+            Button button = click && !g.destroyed ? g.GetComponentInParent<Button>() : null;
             if (button != null && button.interactable) button.onClick.Invoke();
-        }
-
-        static Canvas CanvasOf(GameObject g)
-        {
-            for (; g != null; g = g.parent)
-            {
-                if (g.GetComponent<Canvas>() is Canvas canvas) return canvas;
-            }
-            return null;
         }
 
         /// <summary>The live object of that name under an enabled canvas.</summary>
         public static GameObject Visible(string name)
         {
-            return Runtime.objects.FirstOrDefault(g => g.name == name && !g.destroyed && CanvasOf(g) is Canvas c && c.enabled);
+            return Runtime.objects.FirstOrDefault(g => g.name == name && !g.destroyed && g.GetComponentInParent<Canvas>() is Canvas c && c.enabled);
         }
 
         /// <summary>Scene, orientation, camera rect where not the whole screen, then each enabled canvas with its objects.</summary>

@@ -48,6 +48,16 @@ namespace UnityEngine
             }
             return null;
         }
+
+        public T GetComponentInParent<T>() where T : class
+        {
+            for (GameObject g = this; g != null; g = g.parent)
+            {
+                T found = g.GetComponent<T>();
+                if (found != null) return found;
+            }
+            return null;
+        }
     }
 
     public class Component : Object
@@ -64,12 +74,7 @@ namespace UnityEngine
 
         public T GetComponentInParent<T>() where T : class
         {
-            for (GameObject g = gameObject; g != null; g = g.parent)
-            {
-                T found = g.GetComponent<T>();
-                if (found != null) return found;
-            }
-            return null;
+            return gameObject.GetComponentInParent<T>();
         }
 
         public T GetComponentInChildren<T>() where T : class
