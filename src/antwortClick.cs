@@ -26,7 +26,6 @@ public class antwortClick : MonoBehaviour, IPointerDownHandler
     {
         anzeige = cam.GetComponent<manageAnzeige>();
         btn = this.GetComponent<Button>();
-        btn.onClick.AddListener(TaskOnClick);
         // This setting lets touch input arrive through the Input.mouse* calls in Update, so the
         // same code covers touchscreens.
         Input.simulateMouseWithTouches = true;
@@ -101,8 +100,8 @@ public class antwortClick : MonoBehaviour, IPointerDownHandler
     }
 
     /// <summary>
-    /// Mirrors eingabeErfolgt for onClick. It fires in addition to the Update path, so one tap can
-    /// call manageAnzeige twice.
+    /// Mirrors eingabeErfolgt for onClick. It is not registered, since the Update path already
+    /// handles each tap; registering it would call manageAnzeige twice per tap.
     /// </summary>
     void TaskOnClick()
     {
