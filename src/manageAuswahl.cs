@@ -15,7 +15,7 @@ public class manageAuswahl : MonoBehaviour, IPointerDownHandler {
 	void Start () {
 		Input.simulateMouseWithTouches=true;
 		mycanvas=cam.GetComponent<manageCanvas>();
-		mycanvas.showAgb();
+		mycanvas.showAuswahl();
 		// Quality is forced to 5 here, which enables the tablet and doctor animations in the
 		// question scene.
 		QualitySettings.SetQualityLevel(5,true);

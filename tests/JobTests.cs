@@ -7,10 +7,10 @@ using Xunit;
 /// <summary>One test a job, each from a freshly started player.</summary>
 public class JobTests
 {
-    /// <summary>Escape from the legal note, tap the field, accept the legal note.</summary>
+    /// <summary>Tap the field, accept the legal note.</summary>
     public static string Start(Play play, string field)
     {
-        return play.Run("key escape", "tap " + field, "tap AGBWeiter");
+        return play.Run("tap " + field, "tap AGBWeiter");
     }
 
     /// <summary>One tap a digit: "31" taps Antwort3, then Antwort1.</summary>
@@ -27,19 +27,22 @@ public class JobTests
     [Fact]
     public void StartScreenIsInTheDeviceLanguage()
     {
-        Assert.Contains("hinweis: Legal note", new Play().host.Print());
-        Assert.Contains("hinweis: Rechtlicher Hinweis", new Play("--language", "German").host.Print());
-        Assert.Contains("hinweis: Legal note", new Play("--language", "Japanese").host.Print());
+        Assert.Contains("krankheitsfeld: Choose the class of disease", new Play().host.Print());
+        Assert.Contains("hinweis: Rechtlicher Hinweis", new Play("--language", "German").Screen("tap Kopfschmerzen"));
+        Assert.Contains("hinweis: Legal note", new Play("--language", "Japanese").Screen("tap Kopfschmerzen"));
     }
 
     [Fact]
-    public void EscapeLeadsFromTheLegalNoteToTheChoiceAndThenQuits()
+    public void TheAppStartsOnTheChoiceAndEscapeLeadsFromTheLegalNoteBackToItThenQuits()
     {
         Play play = new Play();
-        Assert.StartsWith("scene 0, Portrait\n[AGB]", play.host.Print());
+        Assert.StartsWith("scene 0, Portrait\n[Auswahl]", play.host.Print());
+        Assert.DoesNotContain("[AGB]", play.host.Print());
+        Assert.StartsWith("scene 0, Portrait\n[AGB]", play.Screen("tap Atemwege"));
         string choice = play.Screen("key escape");
         Assert.Contains("[Auswahl]", choice);
         Assert.DoesNotContain("[AGB]", choice);
+        Assert.Equal(string.Empty, manageAuswahl.krankheitsfeld);
         Assert.False(Runtime.quit);
         Assert.EndsWith("quit\n", play.Run("key escape"));
     }
@@ -48,7 +51,6 @@ public class JobTests
     public void ATapChoosesAFieldAndADragDoesNot()
     {
         Play play = new Play();
-        play.Run("key escape");
         string dragged = play.Run("drag MagenDarm 16");
         Assert.DoesNotContain("analytics", dragged);
         Assert.Contains("[Auswahl]", dragged);
@@ -62,7 +64,7 @@ public class JobTests
     public void AcceptingTheLegalNoteReadsTheFieldAndLoadsTheQuestions()
     {
         Play play = new Play();
-        string screen = play.Screen("tap AGBWeiter");
+        string screen = play.Screen("tap Kopfschmerzen", "tap AGBWeiter");
         Assert.StartsWith("scene 1, LandscapeLeft", screen);
         Assert.Contains("Frage: How did the headache start?", screen);
         Assert.Equal(5, QualitySettings.GetQualityLevel());
@@ -70,7 +72,7 @@ public class JobTests
 
         play = new Play();
         SystemInfo.graphicsDeviceType = UnityEngine.Rendering.GraphicsDeviceType.OpenGLES2;
-        play.Run("tap AGBWeiter");
+        play.Run("tap Kopfschmerzen", "tap AGBWeiter");
         Assert.Equal(1, QualitySettings.GetQualityLevel());
         Assert.False(Alive("Tablet"));
     }
@@ -79,7 +81,7 @@ public class JobTests
     public void AnswersLeadOnBackReturnsAndCancelLeavesTheQuestions()
     {
         Play play = new Play();
-        play.Run("tap AGBWeiter");
+        play.Run("tap Kopfschmerzen", "tap AGBWeiter");
         Assert.Contains("Frage: What is the pain like?", play.Screen("tap Antwort1"));
         Assert.Single(manageFragen.punkteListe);
         Assert.Contains("Frage: How did the headache start?", play.Screen("tap Back"));
@@ -177,14 +179,14 @@ public class JobTests
     public void TheRecommendationsFollowTheDeviceLanguage()
     {
         Play play = new Play();
-        string english = play.Screen("tap AGBWeiter", "tap Antwort4", "tap Weiter");
+        string english = play.Screen("tap Kopfschmerzen", "tap AGBWeiter", "tap Antwort4", "tap Weiter");
         Assert.Contains("[Empfehlung]", english);
         Assert.Contains("Headline: Our recommendations", english);
         Assert.Contains("Bild [empfehlungEnglisch]", english);
         Assert.Contains("url: https://www.amazon.com/", play.Run("tap Ass"));
 
         play = new Play("--language", "German");
-        string german = play.Screen("tap AGBWeiter", "tap Antwort4", "tap Weiter");
+        string german = play.Screen("tap Kopfschmerzen", "tap AGBWeiter", "tap Antwort4", "tap Weiter");
         Assert.Contains("Bild [empfehlungDeutsch]", german);
         Assert.Contains("url: https://www.amazon.de/", play.Run("tap Ass"));
         Assert.Contains("[Sterne]", play.Screen("tap Cancel"));
@@ -194,7 +196,7 @@ public class JobTests
     public void FourStarsOpenTheStoreAndOnceRatedTheRatingIsSkipped()
     {
         Play play = new Play();
-        string stars = play.Screen("tap AGBWeiter", "tap Antwort4", "tap Weiter", "tap Cancel");
+        string stars = play.Screen("tap Kopfschmerzen", "tap AGBWeiter", "tap Antwort4", "tap Weiter", "tap Cancel");
         Assert.Contains("WeiterOhneKommi (disabled)", stars);
         stars = play.Screen("tap Stern4Button");
         Assert.Contains("Stern4Button [sternOn]", stars);
@@ -205,21 +207,21 @@ public class JobTests
         Assert.Contains("url: market://details?id=", sent);
         Assert.Contains("scene 0", sent);
 
-        Assert.StartsWith("scene 0", play.Screen("tap AGBWeiter", "tap Antwort4", "tap Weiter", "tap Cancel"));
+        Assert.StartsWith("scene 0", play.Screen("tap Kopfschmerzen", "tap AGBWeiter", "tap Antwort4", "tap Weiter", "tap Cancel"));
     }
 
     [Fact]
     public void ThreeStarsOrFewerStayLockedAndACommentIsSentTwice()
     {
         Play play = new Play();
-        play.Run("tap AGBWeiter", "tap Antwort4", "tap Weiter", "tap Cancel", "tap Stern3Button");
+        play.Run("tap Kopfschmerzen", "tap AGBWeiter", "tap Antwort4", "tap Weiter", "tap Cancel", "tap Stern3Button");
         string locked = play.Screen("tap WeiterOhneKommi", "tap Stern5Button");
         Assert.StartsWith("scene 2", locked);
         Assert.Contains("Stern5Button [sternOff]", locked);
         Assert.Contains("WeiterOhneKommi (disabled)", locked);
 
         play = new Play();
-        play.Run("tap AGBWeiter", "tap Antwort4", "tap Weiter", "tap Cancel", "tap Stern2Button");
+        play.Run("tap Kopfschmerzen", "tap AGBWeiter", "tap Antwort4", "tap Weiter", "tap Cancel", "tap Stern2Button");
         Assert.Contains("[Kommi]", play.Screen("tap WeiterMitKommi"));
         play.Run("type KommiInhalt too slow");
         string thanks = play.Run("tap KommiAbschicken");
@@ -231,9 +233,9 @@ public class JobTests
     [Fact]
     public void TheCameraAndCanvasesFitTheScreen()
     {
-        Assert.Contains("camera x=0 y=0.125 w=1 h=0.75", new Play("--screen", "1600x1200").Screen("tap AGBWeiter"));
+        Assert.Contains("camera x=0 y=0.125 w=1 h=0.75", new Play("--screen", "1600x1200").Screen("tap Kopfschmerzen", "tap AGBWeiter"));
 
-        Assert.Contains("camera x=0.119 y=0 w=0.762 h=1", new Play("--screen", "2520x1080").Screen("tap AGBWeiter"));
+        Assert.Contains("camera x=0.119 y=0 w=0.762 h=1", new Play("--screen", "2520x1080").Screen("tap Kopfschmerzen", "tap AGBWeiter"));
         Assert.Equal(.49f, Runtime.objects.First(g => g.name == "Antworten1").GetComponent<CanvasScaler>().matchWidthOrHeight);
     }
 }

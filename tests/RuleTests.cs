@@ -16,7 +16,7 @@ public class RuleTests
         try
         {
             File.WriteAllText(gui, "\n" + original.Replace("Legal note\n", "\n\nLegal note\n\n\n").Replace("\n", "\r\n"));
-            string screen = new Play().host.Print();
+            string screen = new Play().Screen("tap Kopfschmerzen");
             Assert.Equal("Diagnosis Medical App\r", StringManager.appname);
             Assert.Contains("hinweis: Legal note\r", screen);
             Assert.Contains("gelesen: I have read", screen);
@@ -36,6 +36,7 @@ public class RuleTests
         try
         {
             Play play = new Play();
+            play.Run("tap Kopfschmerzen");
             manageAuswahl.krankheitsfeld = "Testfeld";
             string first = play.Screen("tap AGBWeiter");
             Assert.Contains("[Antworten2]\n  Scrollbar\n  Frage: First question\r\n  Antwort1\n    Text: Go on\r\n  Antwort2\n    Text: Stop", first);
