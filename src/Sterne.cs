@@ -83,8 +83,8 @@ public class Sterne : MonoBehaviour {
 			schickInPlaystore ();
 		}
 		buttonsSperren ();
-		kommiHeadline.text = StringManager.danke;
-		kommiCancel.text = StringManager.repeatTest;
+		headline.text = StringManager.danke;
+		cancelText.text = StringManager.repeatTest;
 		freigabeSperre = true;
 	}
 
