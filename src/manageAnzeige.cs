@@ -184,8 +184,8 @@ public class manageAnzeige : MonoBehaviour {
 			interstitial.Show ();
 			StartCoroutine(Drehen());
 			werbungGezeigt++;
-			// Only after the first ad is a second one requested, into the same field, so the used
-			// ad object is replaced.
+			// Only after the first ad is a second one requested, into the same field; the used ad
+			// object is destroyed first.
 			if (werbungGezeigt == 1) {
 				RequestInterstitial2 ();
 			}
@@ -326,6 +326,7 @@ public class manageAnzeige : MonoBehaviour {
 	}
 	private void RequestInterstitial2() {
 		string adUnitId = "ca-app-pub-0000000000000000/0000000002";
+		interstitial.Destroy ();
 		interstitial = new InterstitialAd(adUnitId);
 		AdRequest request = new AdRequest.Builder().Build ();
 		interstitial.LoadAd(request);
