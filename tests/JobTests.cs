@@ -36,8 +36,9 @@ public class JobTests
     public void TheAppStartsOnTheChoiceAndEscapeLeadsFromTheLegalNoteBackToItThenQuits()
     {
         Play play = new Play();
-        Assert.StartsWith("scene 0, Portrait\n[Auswahl]", play.host.Print());
-        Assert.DoesNotContain("[AGB]", play.host.Print());
+        string start = play.host.Print();
+        Assert.StartsWith("scene 0, Portrait\n[Auswahl]", start);
+        Assert.DoesNotContain("[AGB]", start);
         Assert.StartsWith("scene 0, Portrait\n[AGB]", play.Screen("tap Atemwege"));
         string choice = play.Screen("key escape");
         Assert.Contains("[Auswahl]", choice);
