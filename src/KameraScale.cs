@@ -4,10 +4,6 @@ using UnityEngine;
 public class KameraScale : MonoBehaviour
 {
 
-	public KameraScale()
-	{
-	}
-
 	void Start ()
 	{
 		// Letterboxes or pillarboxes the camera viewport to keep a 16:9 view. On a 4:3 screen,
