@@ -19,7 +19,6 @@ public class manageAuswahl : MonoBehaviour, IPointerDownHandler {
 		// Quality is forced to 5 here, which enables the tablet and doctor animations in the
 		// question scene.
 		QualitySettings.SetQualityLevel(5,true);
-		Button b = GetComponentInParent<Button>();
 	}
 	
 	// Update is called once per frame
