@@ -60,9 +60,8 @@ public class manageFragen : MonoBehaviour
 		int tmpI = int.Parse ("1" + mySubstring (zeilenAlle [0], 1, 4));
 		tmpI -= 1000;
 		// The first line is always read as a question, whatever its marker character.
-		Frage tmpF = new Frage (mySubstring (zeilenAlle [0], 5, zeilenAlle [0].Length), tmpI);
-		manageFragen.fragenListe.Add (tmpF);
-		Frage aktFrage = tmpF;
+		Frage aktFrage = new Frage (mySubstring (zeilenAlle [0], 5, zeilenAlle [0].Length), tmpI);
+		manageFragen.fragenListe.Add (aktFrage);
 		for (int i=1; i<zeilenAlle.Count; i++) {
 			if (zeilenAlle [i].Length > 0) {
 				// A line starting with $ opens a question, % a result; any other line is an answer
@@ -76,8 +75,8 @@ public class manageFragen : MonoBehaviour
 				} else if(zeilenAlle [i][0] == '%'){
 					tmpI = int.Parse ("1" + mySubstring (zeilenAlle [i], 1, 4));
 					tmpI -= 1000;
-					Diagnose nF = new Diagnose (mySubstring (zeilenAlle [i], 5, zeilenAlle [i].Length), tmpI);
-					manageFragen.fragenListe.Add (nF);
+					Diagnose nD = new Diagnose (mySubstring (zeilenAlle [i], 5, zeilenAlle [i].Length), tmpI);
+					manageFragen.fragenListe.Add (nD);
 				} else {//im Else-Fall wird eine Antwort erstellt.
 					Antwort tmpAntwort = new Antwort ();
 					tmpAntwort.text = mySubstring (zeilenAlle [i], 4, zeilenAlle [i].Length);
