@@ -10,11 +10,11 @@ public class Auswertung {
     public int laengeKurz;
     public int laengeLang;
 
-    public Auswertung(string s, int i, int b)
+    public Auswertung(string s, int kurz, int lang)
     {
         name = s;
-        laengeKurz = i;
-        laengeLang = b;
+        laengeKurz = kurz;
+        laengeLang = lang;
     }
 
     public string getKurzerText()
