@@ -10,7 +10,7 @@ public class KameraScale : MonoBehaviour
 		// scaleheight is 1.333 / 1.778 = 0.75, so the view takes 75% of the height with 12.5% bars
 		// above and below.
 		float targetaspect = 16.0f / 9.0f;
-		float windowaspect = (float)Screen.width / (float)Screen.height;
+		float windowaspect = (float)Screen.width / Screen.height;
 		float scaleheight = windowaspect / targetaspect;
 
 		Camera camera = GetComponent<Camera>();

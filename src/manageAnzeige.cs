@@ -82,7 +82,7 @@ public class manageAnzeige : MonoBehaviour {
 		}
 		// Wider screens lean the canvas scaling toward width; for example a 2160 by 1080 screen
 		// has ratio 2.0 and gets 0.3.
-		if ((float)Screen.width / (float)Screen.height > 2.1f) {
+		if ((float)Screen.width / Screen.height > 2.1f) {
 			antworten1.GetComponent<CanvasScaler>().matchWidthOrHeight = .49f;
 			antworten2.GetComponent<CanvasScaler>().matchWidthOrHeight = .49f;
 			antworten3.GetComponent<CanvasScaler>().matchWidthOrHeight = .49f;
@@ -90,7 +90,7 @@ public class manageAnzeige : MonoBehaviour {
 			antworten2Bild.GetComponent<CanvasScaler>().matchWidthOrHeight = .49f;
 			antworten4Bild.GetComponent<CanvasScaler>().matchWidthOrHeight = .49f;
 			antwortenBauch.GetComponent<CanvasScaler>().matchWidthOrHeight = .49f;
-		} else if ((float)Screen.width / (float)Screen.height > 2.02f) {
+		} else if ((float)Screen.width / Screen.height > 2.02f) {
 			antworten1.GetComponent<CanvasScaler>().matchWidthOrHeight = .4f;
 			antworten2.GetComponent<CanvasScaler>().matchWidthOrHeight = .4f;
 			antworten3.GetComponent<CanvasScaler>().matchWidthOrHeight = .4f;
@@ -98,7 +98,7 @@ public class manageAnzeige : MonoBehaviour {
 			antworten2Bild.GetComponent<CanvasScaler>().matchWidthOrHeight = .4f;
 			antworten4Bild.GetComponent<CanvasScaler>().matchWidthOrHeight = .4f;
 			antwortenBauch.GetComponent<CanvasScaler>().matchWidthOrHeight = .4f;
-		} else if ((float)Screen.width / (float)Screen.height > 1.9f) {
+		} else if ((float)Screen.width / Screen.height > 1.9f) {
 			antworten1.GetComponent<CanvasScaler>().matchWidthOrHeight = .3f;
 			antworten2.GetComponent<CanvasScaler>().matchWidthOrHeight = .3f;
 			antworten3.GetComponent<CanvasScaler>().matchWidthOrHeight = .3f;
