@@ -290,7 +290,7 @@ namespace Player
             GameObject st = sternCanvas.gameObject;
             Text sternTitel = NewText("Titel", st);
             RawImage[] sterne = new RawImage[5];
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < sterne.Length; i++)
             {
                 GameObject g = New("Stern" + (i + 1) + "Button", st);
                 g.AddComponent<Button>();
