@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules the jobs rest on, each from a freshly started player.</summary>
+/// <summary>The rules the flows rest on, each from a freshly started player.</summary>
 public class RuleTests
 {
     static readonly string resources = Path.Combine(AppContext.BaseDirectory, "Resources");
@@ -54,7 +54,7 @@ public class RuleTests
     public void BackRetracesSeveralAnswersAndLeavesAtTheFirstQuestion()
     {
         Play play = new Play();
-        JobTests.Start(play, "MagenDarm");
+        FlowTests.Start(play, "MagenDarm");
         play.Run("tap Antwort2", "tap Antwort4", "tap ObenLinks");
         Assert.Equal(3, manageFragen.punkteListe.Count);
         Assert.Contains("bauchfrage:", play.Screen("tap Back"));
@@ -78,8 +78,8 @@ public class RuleTests
     public void BodyMapTapsLeadByTheQuestionAndTheRegion(string answers, string region, string next)
     {
         Play play = new Play();
-        JobTests.Start(play, "MagenDarm");
-        play.Run(JobTests.Answers(answers));
+        FlowTests.Start(play, "MagenDarm");
+        play.Run(FlowTests.Answers(answers));
         Assert.Contains(next, play.Screen("tap " + region));
     }
 }

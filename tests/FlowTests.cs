@@ -4,8 +4,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One test a job, each from a freshly started player.</summary>
-public class JobTests
+/// <summary>One test a flow through the app, each from a freshly started player.</summary>
+public class FlowTests
 {
     /// <summary>Tap the field, accept the legal note.</summary>
     public static string Start(Play play, string field)
